@@ -1,0 +1,10 @@
+#region
+#endregion
+
+namespace GooglePlayGames.BasicApi.Multiplayer
+{
+	/// <summary>
+	/// Receives a turn-based match and a flag saying whether it should launch automatically.
+	/// </summary>
+	public delegate void MatchDelegate(TurnBasedMatch match, bool shouldAutoLaunch);
+}
