@@ -30,6 +30,7 @@ public class MainMenu : MonoBehaviour
 	// Use this for initialization
 	void Start()
 	{
+		PlayGamesPlatform.Activate();
 		// GetInt returns 0 when "Hints" was never saved, so the first toggle is selected on first
 		// run; values outside 0-2 select no toggle.
 		int val = PlayerPrefs.GetInt("Hints");

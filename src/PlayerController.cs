@@ -295,7 +295,7 @@ public class PlayerController : MonoBehaviour
             }
             if (Social.localUser.authenticated)
             {
-              Social.ReportScore(PlayerPrefs.GetInt("Score"), "YOUR_LEADERBOARD_ID", success =>
+              Social.ReportScore(PlayerPrefs.GetInt("Score"), "LEADERBOARD_ID_PLACEHOLDER", success =>
                 {
                   return;
                 });
@@ -329,7 +329,7 @@ public class PlayerController : MonoBehaviour
     }
   }
 
-  private RuntimeAnimatorController getCharacter(int character)
+  public RuntimeAnimatorController getCharacter(int character)
   {
     switch (character)
     {
