@@ -106,7 +106,8 @@ public static class Host
 			string shows = string.Join(", ", obj.GetComponents<Component>().Select(Describe).Where(s => s != null));
 			if (shows != "") text.Append("  " + obj.name + ": " + shows + "\n");
 		}
-		if (Engine.drawn.Count > 0) text.Append("  gui: " + string.Join(", ", Engine.drawn) + "\n  focus: " + GUI.GetNameOfFocusedControl() + "\n");
+		if (Engine.drawn.Count > 0) text.Append("  gui: " + string.Join(", ", Engine.drawn) + "\n");
+		if (Engine.drawn.Count > 0 && GUI.GetNameOfFocusedControl() != null) text.Append("  focus: " + GUI.GetNameOfFocusedControl() + "\n");
 		return text.ToString();
 	}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -12,6 +13,8 @@ public abstract class Play
 
 	protected void Begin(string lang = "en_US", params (string key, int value)[] prefs)
 	{
+		// The stats are formatted in the process's culture, which a test's LANG does not change.
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Environment.SetEnvironmentVariable("LANG", lang);
 		Environment.SetEnvironmentVariable("PLAYGAMES_PLAYER", null);
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), "duel-tests-prefs.txt"));

@@ -136,6 +136,7 @@ namespace UnityEngine
 			pending = click = null;
 			quit = tap = escape = false;
 			Social.Active = null;
+			GUI.FocusControl(null);
 		}
 
 		/// <summary>Every object not kept by DontDestroyOnLoad goes; then the scene is built and woken.</summary>
