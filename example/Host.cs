@@ -76,13 +76,13 @@ public static class Host
 				break;
 			default:
 				BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
-				MonoBehaviour script = Engine.All<MonoBehaviour>().FirstOrDefault(b => b.GetType().GetMethod(words[0], flags, null, Type.EmptyTypes, null) != null);
-				if (script == null)
+				var button = Engine.All<MonoBehaviour>().Select(b => (script: b, method: b.GetType().GetMethod(words[0], flags, null, Type.EmptyTypes, null))).FirstOrDefault(b => b.method != null);
+				if (button.method == null)
 				{
 					Engine.Say("no such command: " + words[0]);
 					return;
 				}
-				script.GetType().GetMethod(words[0], flags, null, Type.EmptyTypes, null).Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
+				button.method.Invoke(button.script, BindingFlags.DoNotWrapExceptions, null, null, null);
 				Step();
 				break;
 		}
@@ -106,8 +106,12 @@ public static class Host
 			string shows = string.Join(", ", obj.GetComponents<Component>().Select(Describe).Where(s => s != null));
 			if (shows != "") text.Append("  " + obj.name + ": " + shows + "\n");
 		}
-		if (Engine.drawn.Count > 0) text.Append("  gui: " + string.Join(", ", Engine.drawn) + "\n");
-		if (Engine.drawn.Count > 0 && GUI.GetNameOfFocusedControl() != null) text.Append("  focus: " + GUI.GetNameOfFocusedControl() + "\n");
+		if (Engine.drawn.Count > 0)
+		{
+			text.Append("  gui: " + string.Join(", ", Engine.drawn) + "\n");
+			string focus = GUI.GetNameOfFocusedControl();
+			if (focus != null) text.Append("  focus: " + focus + "\n");
+		}
 		return text.ToString();
 	}
 
