@@ -701,7 +701,7 @@ public class PlayerController : MonoBehaviour
 	loseSound = soundPlayer.loadSound ((AudioClip)Resources.Load ("SFX/youlose", typeof(AudioClip)), "Sfx");
 	loseSound.rolloffMode = AudioRolloffMode.Linear;
 
-	switch(PlayerPrefs.GetInt("PlayerSelect"))
+	switch(overRide ? overChar : PlayerPrefs.GetInt("PlayerSelect"))
 	  {
 	  case 0:
 		//SFX

@@ -213,9 +213,14 @@ public class PlayerSelect : MonoBehaviour {
 				GUI.SetNextControlName("Random");
 				if(GUILayout.Button (string.Empty,buttonStyle[9], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 					click.Play ();
-					// Rounding Range(0,4) saves an index from 0 to 4 (Chanter, Hunter, Exorcist,
-					// Archangel, Demigod). 0 and 4 are each half as likely as 1, 2 or 3.
-					PlayerPrefs.SetInt("PlayerSelect",(int)Mathf.Round(Random.Range(0f,4f)));
+					// Rounding Range(0,4) draws an index from 0 to 4 (Chanter, Hunter, Exorcist,
+					// Archangel, Demigod). A hero still locked is drawn again; of the open ones, 0 and
+					// 4 are each half as likely as 1, 2 or 3.
+					int pick;
+					do{
+						pick = (int)Mathf.Round(Random.Range(0f,4f));
+					}while(!unlockAll && ((pick == 0 && PlayerPrefs.GetInt("Highscore") < 5) || (pick == 3 && PlayerPrefs.GetInt("Highscore") < 25) || (pick == 4 && PlayerPrefs.GetInt("Highscore") < 35)));
+					PlayerPrefs.SetInt("PlayerSelect",pick);
 					// The random art is shown, not the hero that was drawn.
 					PlayerBG = RandomWT;
 					startGame=true;

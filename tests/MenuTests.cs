@@ -110,11 +110,15 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void RandomSavesOneOfTheFirstFiveHeroes()
+	public void RandomSavesAnOpenHeroOfTheFirstFive()
 	{
 		Begin("en_US", ("PlayerSelect", 7));
-		Run("onStart", "click Random");
-		Assert.InRange(PlayerPrefs.GetInt("PlayerSelect"), 0, 4);
+		Run("onStart");
+		for (int i = 0; i < 40; i++)
+		{
+			Run("click Random");
+			Assert.InRange(PlayerPrefs.GetInt("PlayerSelect"), 1, 2);
+		}
 		Assert.Contains("box Random", Engine.drawn);
 		Assert.Contains("button Ready", Engine.drawn);
 	}
