@@ -1,6 +1,3 @@
-#region
-#endregion
-
 namespace GooglePlayGames.BasicApi.Multiplayer
 {
 	/// <summary>
