@@ -54,7 +54,7 @@ public class MainMenu : MonoBehaviour
 
 		// The field defaults to English, so leaving it at English means "follow the device
 		// language"; any other value forces that language.
-		if (languageOverride.ToString().ToString() == "English")
+		if (languageOverride.ToString() == "English")
 		{
 			languageOverride = Application.systemLanguage;
 		}

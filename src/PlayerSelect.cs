@@ -284,7 +284,7 @@ public class PlayerSelect : MonoBehaviour {
 
 		// English counts as no override and is replaced by the device language, so English cannot
 		// be forced from the inspector.
-		if (languageOverride.ToString().ToString () == "English"){
+		if (languageOverride.ToString() == "English"){
 			languageOverride = Application.systemLanguage;
 		}
 		
