@@ -74,7 +74,7 @@ public class PlayerSelect : MonoBehaviour {
 				GUILayout.BeginHorizontal (string.Empty,topFrame,GUILayout.Width(Screen.width*.84f), GUILayout.Height (topFrameHeight));
 				GUILayout.FlexibleSpace();
 				
-				buttonStyle[1].margin.top = (int)(portrait_margin);
+				buttonStyle[1].margin.top = portrait_margin;
 				// The name lets FocusControl keep this button focused after a click, so its
 				// focused style marks the current pick.
 				GUI.SetNextControlName("Hunter");
@@ -85,7 +85,7 @@ public class PlayerSelect : MonoBehaviour {
 					startGame=true;
 					GUI.FocusControl ("Hunter");
 				}
-				buttonStyle[2].margin.top = (int)(portrait_margin);
+				buttonStyle[2].margin.top = portrait_margin;
 				GUI.SetNextControlName("Exorcist");
 				if(GUILayout.Button (string.Empty,buttonStyle[2], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 					click.Play ();
@@ -94,7 +94,7 @@ public class PlayerSelect : MonoBehaviour {
 					startGame=true;
 					GUI.FocusControl ("Exorcist");
 				}
-				buttonStyle[7].margin.top = (int)(portrait_margin);
+				buttonStyle[7].margin.top = portrait_margin;
 				GUI.SetNextControlName("Spirit");
 				if(GUILayout.Button (string.Empty,buttonStyle[7], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 					click.Play ();
@@ -108,13 +108,13 @@ public class PlayerSelect : MonoBehaviour {
 				// ready button. Unlocks need Highscore 5, 10, 15, 25, 35 and 50, and unlockAll
 				// skips them all.
 				if(PlayerPrefs.GetInt("Highscore") < 5 && !unlockAll){
-					buttonStyle[10].margin.top = (int)(portrait_margin);
+					buttonStyle[10].margin.top = portrait_margin;
 					GUI.SetNextControlName("Chanter");
 					if(GUILayout.Button (string.Empty,buttonStyle[10], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						GUI.FocusControl ("Chanter");
 					}
 				}else{
-					buttonStyle[0].margin.top = (int)(portrait_margin);
+					buttonStyle[0].margin.top = portrait_margin;
 					GUI.SetNextControlName("Chanter");
 					if(GUILayout.Button (string.Empty,buttonStyle[0], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						click.Play ();
@@ -125,13 +125,13 @@ public class PlayerSelect : MonoBehaviour {
 					}
 				}
 				if(PlayerPrefs.GetInt("Highscore") < 10 && !unlockAll){
-					buttonStyle[11].margin.top = (int)(portrait_margin);
+					buttonStyle[11].margin.top = portrait_margin;
 					GUI.SetNextControlName("Martyr");
 					if(GUILayout.Button (string.Empty,buttonStyle[11], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						GUI.FocusControl ("Martyr");
 					}
 				}else{
-					buttonStyle[5].margin.top = (int)(portrait_margin);
+					buttonStyle[5].margin.top = portrait_margin;
 					GUI.SetNextControlName("Martyr");
 					if(GUILayout.Button (string.Empty,buttonStyle[5], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						click.Play ();
@@ -142,13 +142,13 @@ public class PlayerSelect : MonoBehaviour {
 					}
 				}
 				if(PlayerPrefs.GetInt("Highscore") < 15 && !unlockAll){
-					buttonStyle[12].margin.top = (int)(portrait_margin);
+					buttonStyle[12].margin.top = portrait_margin;
 					GUI.SetNextControlName("Cherub");
 					if(GUILayout.Button (string.Empty,buttonStyle[12], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						GUI.FocusControl ("Cherub");
 					}
 				}else{
-					buttonStyle[6].margin.top = (int)(portrait_margin);
+					buttonStyle[6].margin.top = portrait_margin;
 					GUI.SetNextControlName("Cherub");
 					if(GUILayout.Button (string.Empty,buttonStyle[6], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						click.Play ();
@@ -159,13 +159,13 @@ public class PlayerSelect : MonoBehaviour {
 					}
 				}
 				if(PlayerPrefs.GetInt("Highscore") < 25 && !unlockAll){
-					buttonStyle[14].margin.top = (int)(portrait_margin);
+					buttonStyle[14].margin.top = portrait_margin;
 					GUI.SetNextControlName("Archangel");
 					if(GUILayout.Button (string.Empty,buttonStyle[14], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						GUI.FocusControl ("Archangel");
 					}
 				}else{
-					buttonStyle[3].margin.top = (int)(portrait_margin);
+					buttonStyle[3].margin.top = portrait_margin;
 					GUI.SetNextControlName("Archangel");
 					if(GUILayout.Button (string.Empty,buttonStyle[3], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						click.Play ();
@@ -176,13 +176,13 @@ public class PlayerSelect : MonoBehaviour {
 					}
 				}
 				if(PlayerPrefs.GetInt("Highscore") < 35 && !unlockAll){
-					buttonStyle[16].margin.top = (int)(portrait_margin);
+					buttonStyle[16].margin.top = portrait_margin;
 					GUI.SetNextControlName("Demigod");
 					if(GUILayout.Button (string.Empty,buttonStyle[16], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						GUI.FocusControl ("Demigod");
 					}
 				}else{
-					buttonStyle[4].margin.top = (int)(portrait_margin);
+					buttonStyle[4].margin.top = portrait_margin;
 					GUI.SetNextControlName("Demigod");
 					if(GUILayout.Button (string.Empty,buttonStyle[4], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						click.Play ();
@@ -193,13 +193,13 @@ public class PlayerSelect : MonoBehaviour {
 					}
 				}
 				if(PlayerPrefs.GetInt("Highscore") < 50 && !unlockAll){
-					buttonStyle[19].margin.top = (int)(portrait_margin);
+					buttonStyle[19].margin.top = portrait_margin;
 					GUI.SetNextControlName("Paladin");
 					if(GUILayout.Button (string.Empty,buttonStyle[19], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						GUI.FocusControl ("Paladin");
 					}
 				}else{
-					buttonStyle[8].margin.top = (int)(portrait_margin);
+					buttonStyle[8].margin.top = portrait_margin;
 					GUI.SetNextControlName("Paladin");
 					if(GUILayout.Button (string.Empty,buttonStyle[8], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 						click.Play ();
@@ -209,7 +209,7 @@ public class PlayerSelect : MonoBehaviour {
 						GUI.FocusControl ("Paladin");
 					}
 				}				
-				buttonStyle[9].margin.top = (int)(portrait_margin);
+				buttonStyle[9].margin.top = portrait_margin;
 				GUI.SetNextControlName("Random");
 				if(GUILayout.Button (string.Empty,buttonStyle[9], GUILayout.Width (portrait_size), GUILayout.Height (portrait_size))){
 					click.Play ();

@@ -9,7 +9,7 @@ public class Rating : MonoBehaviour {
 	public void showRating()
 	{
 		if (PlayerPrefs.GetInt ("hasRated") < 1) {
-			int rand = (int)Mathf.CeilToInt(Random.Range(0f, 10f));
+			int rand = Mathf.CeilToInt(Random.Range(0f, 10f));
 			
 			// Ceil of Range(0,10) is almost always 1–10, so the prompt shows about one time in
 			// five until hasRated is set.
