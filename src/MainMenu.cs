@@ -33,8 +33,7 @@ public class MainMenu : MonoBehaviour
 		PlayGamesPlatform.Activate();
 		// GetInt returns 0 when "Hints" was never saved, so the first toggle is selected on first
 		// run; values outside 0-2 select no toggle.
-		int val = PlayerPrefs.GetInt("Hints");
-		switch (val)
+		switch (PlayerPrefs.GetInt("Hints"))
 		{
 			case 0:
 				first.value = true;
