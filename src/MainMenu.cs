@@ -48,7 +48,7 @@ public class MainMenu : MonoBehaviour
 		}
 
 
-		AudioSource temp;
+		AudioSource menuAudio;
 
 
 		// The field defaults to English, so leaving it at English means "follow the device
@@ -99,9 +99,9 @@ public class MainMenu : MonoBehaviour
 			// the menu does not restart or layer the track.
 			if (!soundPlayer.isGroupPlaying("Background"))
 			{
-				temp = soundPlayer.loadSound(soundPlayer.menuMusic, "Background");
-				temp.loop = true;
-				temp.Play();
+				menuAudio = soundPlayer.loadSound(soundPlayer.menuMusic, "Background");
+				menuAudio.loop = true;
+				menuAudio.Play();
 			}
 		}
 
