@@ -246,7 +246,7 @@ public class PlayerController : MonoBehaviour
         }
         if (victoryWait > 0)
         {
-          victoryWait -= (Time.deltaTime);
+          victoryWait -= Time.deltaTime;
           if (premature)
           {
             leftStat.gameObject.SetActive(true);
